@@ -70,7 +70,6 @@ namespace OfficeTranslator
 		public Int32 ParseWords(String Phrase, Lemmatizer lemmatizer)
 		{
 			int Length = Phrase.Length;
-			int res = 0;
 			int start = -1, len = 0;
 			// Runs one step past the end so a word that ends the text is flushed by the else
 			// branch.
@@ -102,7 +101,7 @@ namespace OfficeTranslator
 				}
 			}
 			// Always returns 0; the parsed words are added to this list.
-			return res;
+			return 0;
 		}
 
 		public static String LemmatizePhrase(String Phrase, Lemmatizer lemmatizer)
